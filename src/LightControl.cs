@@ -5,6 +5,8 @@ using CSGL12;
 
 namespace Visualisierung_BSP1
 {
+    public delegate void LightChangedEventHandler(object sender, EventArgs e);
+
     public partial class LightControl : UserControl
     {
         private LightChangedEventHandler LightChanged;
