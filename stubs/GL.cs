@@ -8,7 +8,6 @@ namespace CSGL12
 {
     public class GL
     {
-        public const int GL_TEXTURE_2D = 0x0DE1;
         public const int GL_TEXTURE_3D = 0x806F;
         public const int GL_LUMINANCE = 0x1909;
         public const int GL_FLOAT = 0x1406;
