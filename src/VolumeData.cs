@@ -96,94 +96,97 @@ namespace Visualisierung_BSP1
             gl = _gl;
 
             //Datei öffnen und Readstream an den Anfang setzen.
-            FileStream file = new FileStream(_pfad, FileMode.Open);
+            FileStream file = new FileStream(_pfad, FileMode.Open, FileAccess.Read);
             BinaryReader br = new BinaryReader(file);
-
-            //je nach dem ob bpv=8 oder 16 sind unterschiedlich viele bytes in der Datei für die groessen vorhanden
-            #region size
-            if (_width == 0)
+            try
             {
-                // Each missing size is read from the file header as 2 bytes for 16 bpv or 1 byte
-                // for 8 bpv, in the order width, height, depth; sizes passed in skip their header
-                // bytes, so the read position depends on which are given.
-                if (_bpv == 16)
+                //je nach dem ob bpv=8 oder 16 sind unterschiedlich viele bytes in der Datei für die groessen vorhanden
+                #region size
+                if (_width == 0)
                 {
-                    width = BitConverter.ToUInt16(br.ReadBytes(2), 0);
+                    // Each missing size is read from the file header as 2 bytes for 16 bpv or 1 byte
+                    // for 8 bpv, in the order width, height, depth; sizes passed in skip their header
+                    // bytes, so the read position depends on which are given.
+                    if (_bpv == 16)
+                    {
+                        width = BitConverter.ToUInt16(br.ReadBytes(2), 0);
+                    }
+                    else if (_bpv == 8)
+                    {
+                        width = Convert.ToUInt16(br.ReadByte());
+                    }
                 }
-                else if (_bpv == 8)
+                else
                 {
-                    width = Convert.ToUInt16(br.ReadByte());
+                    width = _width;
+                }
+
+                if (_height == 0)
+                {
+                    if (_bpv == 16)
+                    {
+                        height = BitConverter.ToUInt16(br.ReadBytes(2), 0);
+                    }
+                    else if (_bpv == 8)
+                    {
+                        height = Convert.ToUInt16(br.ReadByte());
+                    }
+                }
+                else
+                {
+                    height = _height;
+                }
+                if (_depth == 0)
+                {
+                    if (_bpv == 16)
+                    {
+                        depth = BitConverter.ToUInt16(br.ReadBytes(2), 0);
+                    }
+                    else if (_bpv == 8)
+                    {
+                        depth = Convert.ToUInt16(br.ReadByte());
+                    }
+                }
+                else
+                {
+                    depth = _depth;
+                }
+                #endregion 
+
+                //Datenarray und Daten einlesen
+
+                values = new float[width * height * depth];
+                // One histogram bin per possible sample value, 2^usedBit bins; a sample at or above
+                // that count throws IndexOutOfRange, so usedBit must cover every value in the file.
+                Histogram = new int[(int)Math.Pow(2, _usedBit)]; //Maximaler Wert im Histogram. Größe für Histogram
+                UInt16 value = 0;
+                // Dividing by 2^usedBit rather than 2^usedBit - 1 maps samples to [0, 1); e.g. with 12
+                // bits, 4095 becomes 4095/4096, about 0.9998.
+                float normRatio = Convert.ToSingle(Math.Pow(2, _usedBit));
+
+                // Samples are read in file order with x fastest, then y, then z, the same layout
+                // getArrayIndex assumes.
+                for (int i = 0; i < width * height * depth; i++)
+                {
+                    if (_bpv == 16)
+                    {
+                        //2 Bytes in ein UInt16 umwandeln (bit wert) in value speichern. Dann in values eintragen normiert =>value/maxWert
+                        value = BitConverter.ToUInt16(br.ReadBytes(2), 0);
+                    }
+                    else if (_bpv == 8)
+                    {
+                        value = Convert.ToUInt16(br.ReadByte());
+                    }
+                    values[i] = value / normRatio;
+                    Histogram[value]++;
                 }
             }
-            else
+            finally
             {
-                width = _width;
+                //Die Datei schliessen
+                br.Close();
+                file.Close();
             }
-
-            if (_height == 0)
-            {
-                if (_bpv == 16)
-                {
-                    height = BitConverter.ToUInt16(br.ReadBytes(2), 0);
-                }
-                else if (_bpv == 8)
-                {
-                    height = Convert.ToUInt16(br.ReadByte());
-                }
-            }
-            else
-            {
-                height = _height;
-            }
-            if (_depth == 0)
-            {
-                if (_bpv == 16)
-                {
-                    depth = BitConverter.ToUInt16(br.ReadBytes(2), 0);
-                }
-                else if (_bpv == 8)
-                {
-                    depth = Convert.ToUInt16(br.ReadByte());
-                }
-            }
-            else
-            {
-                depth = _depth;
-            }
-            #endregion 
-
-            //Datenarray und Daten einlesen
-
-            values = new float[width * height * depth];
-            // One histogram bin per possible sample value, 2^usedBit bins; a sample at or above
-            // that count throws IndexOutOfRange, so usedBit must cover every value in the file.
-            Histogram = new int[(int)Math.Pow(2, _usedBit)]; //Maximaler Wert im Histogram. Größe für Histogram
-            UInt16 value = 0;
-            // Dividing by 2^usedBit rather than 2^usedBit - 1 maps samples to [0, 1); e.g. with 12
-            // bits, 4095 becomes 4095/4096, about 0.9998.
-            float normRatio = Convert.ToSingle(Math.Pow(2, _usedBit));
-
-            // Samples are read in file order with x fastest, then y, then z, the same layout
-            // getArrayIndex assumes.
-            for (int i = 0; i < width * height * depth; i++)
-            {
-                if (_bpv == 16)
-                {
-                    //2 Bytes in ein UInt16 umwandeln (bit wert) in value speichern. Dann in values eintragen normiert =>value/maxWert
-                    value = BitConverter.ToUInt16(br.ReadBytes(2), 0);
-                }
-                else if (_bpv == 8)
-                {
-                    value = Convert.ToUInt16(br.ReadByte());
-                }
-                values[i] = value / normRatio;
-                Histogram[value]++;
-            }
-
-
-            //Die Datei schliessen
-            br.Close();
-            file.Close();
 
             //Texturehandle erstellen
             int[] texturearray = new int[1];

@@ -67,15 +67,24 @@ namespace Visualisierung_BSP1.Tests
         public void EightBitFileWithoutHeaderTakesTheGivenSizes()
         {
             GL gl = new GL();
-            VolumeData volume = new VolumeData(WriteFile(new byte[] { 0, 64, 128, 255, 32, 16 }), 8, 8, 1, 2, 3, gl);
+            string path = WriteFile(new byte[] { 0, 64, 128, 255, 32, 16 });
+            VolumeData volume;
+            // Nur zum Lesen geoeffnet: ein anderer Leser, der die Datei offen haelt, stoert nicht
+            using (File.OpenRead(path))
+            {
+                volume = new VolumeData(path, 8, 8, 1, 2, 3, gl);
+            }
             Assert.Equal(new[] { 1f, 2f, 3f, 3f }, new[] { volume.ResX, volume.ResY, volume.ResZ, volume.MaxSize });
             Assert.Equal(new[] { 0f, 0.25f, 0.5f, 255 / 256f, 0.125f, 0.0625f }, gl.Textures[volume.TextureHandle].Values);
         }
 
         [Fact]
-        public void ASampleAtOrAbove2PowUsedBitThrows()
+        public void ASampleAtOrAbove2PowUsedBitThrowsAndTheFileIsClosed()
         {
-            Assert.Throws<IndexOutOfRangeException>(() => new VolumeData(WriteFile(new byte[] { 1, 1, 1, 128 }), 8, 7, new GL()));
+            string path = WriteFile(new byte[] { 1, 1, 1, 128 });
+            Assert.Throws<IndexOutOfRangeException>(() => new VolumeData(path, 8, 7, new GL()));
+            // Die Datei ist danach wieder geschlossen
+            File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
         }
     }
 }
