@@ -42,10 +42,7 @@ namespace Visualisierung_BSP1
         /// </summary>
         public void invokeChanged()
         {
-            if (LightChanged != null)
-            {
-                LightChanged(this, EventArgs.Empty);
-            }
+            LightChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public float IntensityAmbiente
