@@ -37,7 +37,7 @@ namespace Visualisierung_BSP1
             yG.DrawRectangle(Pens.Black, X - 4, 0, 8, 8);
         }
 
-        public override bool mousHit(int yLeft, int yTop)
+        public override bool mouseHit(int yLeft, int yTop)
         {
             // Getroffen innerhalb weniger Pixel links oder rechts der Markierung
             return Math.Abs(yLeft - X) <= 4;

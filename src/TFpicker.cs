@@ -16,7 +16,7 @@ namespace Visualisierung_BSP1
         private float _HistPos;
 
         public abstract void paint(System.Drawing.Graphics yG);
-        public abstract bool mousHit(int yLeft, int yTop);
+        public abstract bool mouseHit(int yLeft, int yTop);
         public abstract void mouseDrag(System.Windows.Forms.MouseEventArgs e);
         public abstract void mouseDragFinished(System.Windows.Forms.MouseEventArgs e);
         public abstract void mouseDoubleClick(Object sender, System.Windows.Forms.MouseEventArgs e);

@@ -57,7 +57,7 @@ namespace Visualisierung_BSP1
 
         private TFcolorPicker pickerAt(MouseEventArgs e)
         {
-            return pickers.Find(p => p.mousHit(e.X, e.Y));
+            return pickers.Find(p => p.mouseHit(e.X, e.Y));
         }
 
         private void TransferFunction_Paint(object sender, PaintEventArgs e)
