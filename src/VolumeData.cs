@@ -113,7 +113,7 @@ namespace Visualisierung_BSP1
                     }
                     else if (_bpv == 8)
                     {
-                        width = Convert.ToUInt16(br.ReadByte());
+                        width = br.ReadByte();
                     }
                 }
                 else
@@ -129,7 +129,7 @@ namespace Visualisierung_BSP1
                     }
                     else if (_bpv == 8)
                     {
-                        height = Convert.ToUInt16(br.ReadByte());
+                        height = br.ReadByte();
                     }
                 }
                 else
@@ -144,7 +144,7 @@ namespace Visualisierung_BSP1
                     }
                     else if (_bpv == 8)
                     {
-                        depth = Convert.ToUInt16(br.ReadByte());
+                        depth = br.ReadByte();
                     }
                 }
                 else
@@ -175,7 +175,7 @@ namespace Visualisierung_BSP1
                     }
                     else if (_bpv == 8)
                     {
-                        value = Convert.ToUInt16(br.ReadByte());
+                        value = br.ReadByte();
                     }
                     values[i] = value / normRatio;
                     Histogram[value]++;
